@@ -1,0 +1,52 @@
+using BlazorApp.Pages.Authentication;
+using BlazorApp.Pages.Cart;
+using BlazorApp.Pages.Products;
+using Bunit;
+using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace BlazorApp.Tests
+{
+    public class PageTests : BunitContext
+    {
+        [Fact]
+        public void LoginGoesToSearch()
+        {
+            var page = Render<Login>();
+            page.FindAll("input")[0].Change("alice");
+            page.FindAll("input")[1].Change("secret");
+            page.Find("button").Click();
+
+            Assert.Equal("http://localhost/search", Services.GetRequiredService<NavigationManager>().Uri);
+        }
+
+        [Fact]
+        public void QuantityStaysWithinZeroAndTen()
+        {
+            var page = Render<SearchProduct>();
+            Assert.True(page.FindAll(".inc-dec button")[0].HasAttribute("disabled"));
+
+            for (int i = 0; i < 10; i++)
+            {
+                page.FindAll(".inc-dec button")[1].Click();
+            }
+            Assert.Equal("10", page.Find(".current-qty").TextContent);
+            Assert.True(page.FindAll(".inc-dec button")[1].HasAttribute("disabled"));
+
+            page.FindAll(".inc-dec button")[0].Click();
+            Assert.Equal("9", page.Find(".current-qty").TextContent);
+            Assert.False(page.FindAll(".inc-dec button")[1].HasAttribute("disabled"));
+        }
+
+        [Fact]
+        public void CartShowsTheBillAndPurchaseAgainRunsItsHandler()
+        {
+            var page = Render<Cart>();
+            Assert.Equal(2, page.FindAll("tr.bill-detail").Count);
+
+            page.Find("button").Click();
+            Assert.Equal("Jordan", page.Instance.UserName);
+        }
+    }
+}
