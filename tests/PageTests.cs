@@ -40,6 +40,20 @@ namespace BlazorApp.Tests
         }
 
         [Fact]
+        public void SearchShowsTheProductWithTheTypedItemCode()
+        {
+            var page = Render<SearchProduct>();
+            page.Find("input").Change("2345");
+            page.Find(".icon-search").Click();
+            Assert.Equal(new[] { "2345", "COTTON SAREE", "SINGLE", "55", "450", "520", "600", "750" },
+                page.FindAll(".details .value").Select(value => value.TextContent));
+
+            page.Find("input").Change("9999");
+            page.Find(".icon-search").Click();
+            Assert.All(page.FindAll(".details .value"), value => Assert.Empty(value.TextContent));
+        }
+
+        [Fact]
         public void CartShowsTheBillAndPurchaseAgainRunsItsHandler()
         {
             var page = Render<Cart>();

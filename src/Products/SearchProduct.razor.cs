@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq.Expressions;
+using System.Text.Json;
 using MatBlazor;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
@@ -209,6 +211,27 @@ namespace BlazorApp.Pages.Products
 
             public string Value { get; set; }
         }
+
+        /// <summary>
+        /// One product as stored in Products/products.json; every field is a string.
+        /// </summary>
+        class Product
+        {
+            public string ItemCode { get; set; }
+            public string ItemName { get; set; }
+            public string ItemType { get; set; }
+            public string Length { get; set; }
+            public string PurchasePrice { get; set; }
+            public string WholesalePrice { get; set; }
+            public string LocalPrice { get; set; }
+            public string Mrp { get; set; }
+        }
+
+        /// <summary>
+        /// The product found by the last search; null before a search and when no product has the
+        /// typed item code, so the details rows show no values.
+        /// </summary>
+        private Product product;
         /// <summary>
         /// A new list is built on every read, so each render enumerates fresh instances and any
         /// change made to an element is lost on the next access.
@@ -224,42 +247,42 @@ namespace BlazorApp.Pages.Products
                     new ProductDetails()
                     {
                         Name = "item code",
-                        Value = "1234"
+                        Value = product?.ItemCode
                     },
                      new ProductDetails()
                     {
                         Name = "item Name",
-                        Value = "WHITE DHOTI"
+                        Value = product?.ItemName
                     },
                       new ProductDetails()
                     {
                         Name = "item type",
-                        Value = "DOUBLE"
+                        Value = product?.ItemType
                     },
                        new ProductDetails()
                     {
                         Name = "length",
-                        Value = "43"
+                        Value = product?.Length
                     },
                         new ProductDetails()
                     {
                         Name = "purchase price",
-                        Value = "55"
+                        Value = product?.PurchasePrice
                     },
                          new ProductDetails()
                     {
                         Name = "wholesale price",
-                        Value = "123"
+                        Value = product?.WholesalePrice
                     },
                           new ProductDetails()
                     {
                         Name = "local price",
-                        Value = "44"
+                        Value = product?.LocalPrice
                     },
                           new ProductDetails()
                     {
                         Name = "mrp",
-                        Value = "1200"
+                        Value = product?.Mrp
                     },
                 };
             }
@@ -429,7 +452,7 @@ namespace BlazorApp.Pages.Products
 
         private void Click(Microsoft.AspNetCore.Components.Web.MouseEventArgs e)
         {
-
+            getProductDetails();
         }
         /// <summary>
         /// Step added per plus click; with 1 the count goes 0, 1, ..., 10 and the &gt;= 10 check
@@ -438,8 +461,9 @@ namespace BlazorApp.Pages.Products
         int increment = 1;
         private void getProductDetails()
         {
-
-        }        
+            string json = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Products", "products.json"));
+            product = JsonSerializer.Deserialize<List<Product>>(json, JsonSerializerOptions.Web).Find(p => p.ItemCode == SearchItem);
+        }
         /// <summary>
         /// Unchecked add; the upper bound rests solely on the button's disabled state.
         /// </summary>
