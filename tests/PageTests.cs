@@ -25,6 +25,7 @@ namespace BlazorApp.Tests
         public void QuantityStaysWithinZeroAndTen()
         {
             var page = Render<SearchProduct>();
+            Assert.Contains(".demo-mat-card {", page.Find("style").TextContent);
             Assert.True(page.FindAll(".inc-dec button")[0].HasAttribute("disabled"));
 
             for (int i = 0; i < 10; i++)

@@ -24,7 +24,7 @@ namespace BlazorApp.Pages.Products
         /// </summary>
         private const string PageStyle = @"<style>
     
-    {
+    .demo-mat-card {
         max-width: 400px;
         box-shadow: none
     }
