@@ -266,7 +266,7 @@ namespace BlazorApp.Pages.Cart
         /// Sets UserName; because it runs from an EventCallback bound to this component, a
         /// re-render follows the click.
         /// </summary>
-        private void Click(Microsoft.AspNetCore.Components.Web.MouseEventArgs e)
+        private void Click(MouseEventArgs e)
         {
             UserName = "Jordan";
         }

@@ -450,7 +450,7 @@ namespace BlazorApp.Pages.Products
             builder.CloseElement();
         }
 
-        private void Click(Microsoft.AspNetCore.Components.Web.MouseEventArgs e)
+        private void Click(MouseEventArgs e)
         {
             getProductDetails();
         }
